@@ -9,6 +9,8 @@ Console.WriteLine("ToGuid: " + 258.ToGuid());
 Console.WriteLine("GetTrimmedOrThrowException: " + " abc ".GetTrimmedOrThrowException("Name"));
 Console.WriteLine("GetGuidOrThrowException: " + "{0F8FAD5B-D9CB-469F-A165-70867728950E}".GetGuidOrThrowException("Id"));
 Console.WriteLine("PhoneNumber: " + " 07701234567 ".GetFormattedOrThrowException(Enums.StringFormats.PhoneNumber, "Phone"));
+Console.WriteLine("URL: " + " https://example.com/a?b=1 ".GetFormattedOrThrowException(Enums.StringFormats.URL, "Site"));
+Console.WriteLine("Email: " + "name@example.com".GetFormattedOrThrowException(Enums.StringFormats.Email, "Mail"));
 try
 {
     "   ".GetTrimmedOrThrowException("Name");

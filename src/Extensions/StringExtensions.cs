@@ -52,6 +52,10 @@ namespace Melrinix.Extensions
             {
                 case Enums.StringFormats.PhoneNumber:
                     return GetFormattedPhone(input, propName);
+                case Enums.StringFormats.URL:
+                    return GetFormattedUrl(input, propName);
+                case Enums.StringFormats.Email:
+                    return GetFormattedEmail(input, propName);
                 default:
                     throw new NotImplementedException();
             }
@@ -63,6 +67,22 @@ namespace Melrinix.Extensions
                 return input;
             }
             throw new FormatException(propName + " Has to be a valid Iraqi phone number");
+        }
+        static string GetFormattedUrl(string input, string propName = null)
+        {
+            if (Uri.TryCreate(input, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+            {
+                return input;
+            }
+            throw new FormatException(propName + " Has to be a valid URL");
+        }
+        static string GetFormattedEmail(string input, string propName = null)
+        {
+            if (Regex.IsMatch(input, @"^[^@\s]+@[^@\s]+\.[^@\s]+$")) // One @, no white space, a dot in the domain
+            {
+                return input;
+            }
+            throw new FormatException(propName + " Has to be a valid email address");
         }
     }
 }

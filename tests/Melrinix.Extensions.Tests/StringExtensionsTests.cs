@@ -28,5 +28,21 @@ namespace Melrinix.Extensions.Tests
             Assert.Throws<ArgumentNullException>(() => " ".GetFormattedOrThrowException(Enums.StringFormats.PhoneNumber, "Phone"));
             Assert.Throws<NotImplementedException>(() => "07701234567".GetFormattedOrThrowException((Enums.StringFormats)99, "Phone"));
         }
+
+        [Fact]
+        public void GetFormattedOrThrowException_Url()
+        {
+            Assert.Equal("https://example.com/a?b=1", " https://example.com/a?b=1 ".GetFormattedOrThrowException(Enums.StringFormats.URL, "Site"));
+            Assert.Throws<FormatException>(() => "www.example.com".GetFormattedOrThrowException(Enums.StringFormats.URL, "Site"));
+            Assert.Throws<FormatException>(() => "ftp://example.com/f".GetFormattedOrThrowException(Enums.StringFormats.URL, "Site"));
+        }
+
+        [Fact]
+        public void GetFormattedOrThrowException_Email()
+        {
+            Assert.Equal("name@example.com", " name@example.com ".GetFormattedOrThrowException(Enums.StringFormats.Email, "Mail"));
+            Assert.Throws<FormatException>(() => "ali@@mail".GetFormattedOrThrowException(Enums.StringFormats.Email, "Mail"));
+            Assert.Throws<FormatException>(() => "ali hassan@mail.iq".GetFormattedOrThrowException(Enums.StringFormats.Email, "Mail"));
+        }
     }
 }
