@@ -2,6 +2,8 @@ using System;
 using Melrinix.Extensions;
 
 Console.WriteLine("ConcatArrays: " + string.Join(",", new int[5].ConcatArrays(new[] { 1, 2 }, new[] { 3, 4, 5 })));
+Console.WriteLine("GetShiftValues(5): " + string.Join(",", ((byte)5).GetShiftValues()));
+Console.WriteLine("GetCombinedValues(2,0): " + new byte[] { 2, 0 }.GetCombinedValues());
 Console.WriteLine("InRangeOrThrowException: " + 3.InRangeOrThrowException(1, 5, "Age"));
 Console.WriteLine("GreaterThanOrThrowException: " + 2.5.GreaterThanOrThrowException(2, "Rate"));
 Console.WriteLine("LessThanOrThrowException: " + 9.99m.LessThanOrThrowException(10m, "Price"));

@@ -20,7 +20,7 @@ namespace Melrinix.Extensions
                 byte msb = GetMSB(value);
                 if (msb > 0)
                 {
-                    bytes.Add(msb);
+                    bytes.Add((byte)Math.Round(Math.Log(msb, 2)));
                 }
 
                 value -= msb;
