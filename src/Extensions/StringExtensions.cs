@@ -34,7 +34,7 @@ namespace Melrinix.Extensions
             if (Guid.TryParse(input, out var guid))
             {
                 return guid.ToString();
-            };
+            }
             throw new FormatException(propName + " Has to be a valid GUID");
         }
         /// <summary>
